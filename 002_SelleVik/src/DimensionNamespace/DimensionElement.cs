@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.CompilerServices;
+using SelleVik.Oblero.Drawing.Elements;
+using Context;
+using ElementBaseNamespace;
+
+namespace DimensionNamespace
+{
+	internal class DimensionElement : ElementBase, IElement, IDimension
+	{
+		public override ElementType Type
+		{
+			[SpecialName]
+			get
+			{
+				return ElementType.Dimension;
+			}
+		}
+
+		internal DimensionElement(ApplicationContext context)
+			: base(context)
+		{
+		}
+
+		internal DimensionElement(ApplicationContext context, int index)
+			: base(context, index)
+		{
+		}
+	}
+}

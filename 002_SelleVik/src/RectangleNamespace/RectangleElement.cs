@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.CompilerServices;
+using SelleVik.Oblero.Drawing.Elements;
+using Context;
+using ElementBaseNamespace;
+
+namespace RectangleNamespace
+{
+	internal class RectangleElement : ElementBase, IElement, IRectangle
+	{
+		public override ElementType Type
+		{
+			[SpecialName]
+			get
+			{
+				return ElementType.Rectangle;
+			}
+		}
+
+		internal RectangleElement(ApplicationContext context)
+			: base(context)
+		{
+		}
+
+		internal RectangleElement(ApplicationContext context, int index)
+			: base(context, index)
+		{
+		}
+	}
+}

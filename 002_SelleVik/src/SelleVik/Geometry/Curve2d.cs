@@ -1,0 +1,9 @@
+namespace SelleVik.Geometry
+{
+	public abstract class Curve2d
+	{
+		protected Curve2d()
+		{
+		}
+	}
+}

@@ -1,0 +1,226 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+namespace SelleVik.Geometry
+{
+	[DebuggerDisplay("Vector2d; X: {X}, Y: {Y}")]
+	public class Vector2d
+	{
+		private double xComponent;
+
+		private double yComponent;
+
+		public static Vector2d Horizontal => new Vector2d(1.0, 0.0);
+
+		public static Vector2d Vertical => new Vector2d(0.0, 1.0);
+
+		public double X
+		{
+			[SpecialName]
+			get
+			{
+				return xComponent;
+			}
+			[SpecialName]
+			set
+			{
+				xComponent = value;
+			}
+		}
+
+		public double Y
+		{
+			[SpecialName]
+			get
+			{
+				return yComponent;
+			}
+			[SpecialName]
+			set
+			{
+				yComponent = value;
+			}
+		}
+
+		public bool IsValid => X != 0.0 && Y != 0.0;
+
+		public double Angle
+		{
+			get
+			{
+				if (X == 0.0)
+				{
+					if (Y > 0.0)
+					{
+						return Math.PI / 2.0;
+					}
+					if (Y < 0.0)
+					{
+						return Math.PI * 3.0 / 2.0;
+					}
+					throw new GeometryException(StringHelpers.DecodeBase64Text("VgBlAGMAdABvAHIAIABpAHMAIABuAG8AdAAgAHYAYQBsAGkAZAA="));
+				}
+				if (Y == 0.0)
+				{
+					if (X > 0.0)
+					{
+						return 0.0;
+					}
+					return Math.PI;
+				}
+				double angle = Math.Atan(Y / X);
+				if (X < 0.0)
+				{
+					angle += Math.PI;
+				}
+				else if (angle < 0.0)
+				{
+					angle += Math.PI * 2.0;
+				}
+				return angle;
+			}
+		}
+
+		public double Length => Math.Sqrt(X * X + Y * Y);
+
+		public Vector2d PerpendicularVector
+		{
+			get
+			{
+				return new Vector2d(0.0 - Y, X);
+			}
+		}
+
+		public Vector2d()
+			: this(0.0, 0.0)
+		{
+		}
+
+		public Vector2d(Vector2d other)
+			: this(other.X, other.Y)
+		{
+		}
+
+		public Vector2d(Point2d from, Point2d to)
+			: this(to.X - from.X, to.Y - from.Y)
+		{
+		}
+
+		public Vector2d(double x, double y)
+		{
+			X = x;
+			Y = y;
+		}
+
+		public double AngleTo(Vector2d other)
+		{
+			double num = other.Angle - Angle;
+			if (num < 0.0)
+			{
+				num += Math.PI * 2.0;
+			}
+			return num;
+		}
+
+		public bool IsUnitLength()
+		{
+			return IsUnitLength(Tolerance.Default);
+		}
+
+		public bool IsUnitLength(Tolerance tolerance)
+		{
+			return tolerance.IsZero(Length - 1.0);
+		}
+
+		public bool IsParallelTo(Vector2d other)
+		{
+			return IsParallelTo(other, Tolerance.Default);
+		}
+
+		public bool IsParallelTo(Vector2d other, Tolerance tolerance)
+		{
+			double value = Math.Acos(Dot(other));
+			if (tolerance.IsZero(value) || tolerance.IsZero(value - Math.PI))
+			{
+				return true;
+			}
+			return false;
+		}
+
+		public bool IsPerpendicularTo(Vector2d other)
+		{
+			return IsPerpendicularTo(other, Tolerance.Default);
+		}
+
+		public bool IsPerpendicularTo(Vector2d other, Tolerance tolerance)
+		{
+			double value = Math.Acos(Dot(other));
+			if (tolerance.IsZero(value - Math.PI / 2.0) || tolerance.IsZero(value - Math.PI * 3.0 / 2.0))
+			{
+				return true;
+			}
+			return false;
+		}
+
+		public void TransformBy(Matrix2d matrix)
+		{
+			double x = X;
+			double y = Y;
+			X = x * matrix[0, 0] + y * matrix[0, 1];
+			Y = x * matrix[1, 0] + y * matrix[1, 1];
+		}
+
+		public void RotateBy(double angle)
+		{
+			double x = X;
+			double y = Y;
+			double value = Math.Sin(angle);
+			double value2 = Math.Cos(angle);
+			X = value2 * x - value * y;
+			Y = value * x + value2 * y;
+		}
+
+		public void Invert()
+		{
+			X = 0.0 - X;
+			Y = 0.0 - Y;
+		}
+
+		public void Normalize()
+		{
+			double length = Length;
+			if (length == 0.0)
+			{
+				throw new GeometryException(StringHelpers.DecodeBase64Text("VQBuAGEAYgBsAGUAIAB0AG8AIABuAG8AcgBtAGEAbABpAHoAZQAsACAAdgBlAGMAdABvAHIAIABoAGEAcwAgAG4AbwAgAGwAZQBuAGcAdABoAA=="));
+			}
+			X /= length;
+			Y /= length;
+		}
+
+		public Vector2d Normalized()
+		{
+			if (Length > 0.0)
+			{
+				Vector2d val = new Vector2d(this);
+				val.Normalize();
+				return val;
+			}
+			return this;
+		}
+
+		internal double Dot(Vector2d other)
+		{
+			Vector2d val = Normalized();
+			Vector2d val2 = other.Normalized();
+			return val.X * val2.X + val.Y * val2.Y;
+		}
+
+		internal double Cross(Vector2d other)
+		{
+			Vector2d val = Normalized();
+			Vector2d val2 = other.Normalized();
+			return val.X * val2.Y - val.Y * val2.X;
+		}
+	}
+}
