@@ -1,0 +1,9 @@
+namespace ScalingNamespace
+{
+	internal enum ScalingState
+	{
+		Current,
+		Enabled,
+		Disabled
+	}
+}

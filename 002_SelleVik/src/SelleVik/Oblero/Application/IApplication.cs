@@ -1,0 +1,6 @@
+namespace SelleVik.Oblero.Application
+{
+	public interface IApplication
+	{
+	}
+}

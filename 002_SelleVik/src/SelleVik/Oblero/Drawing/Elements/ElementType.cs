@@ -1,0 +1,11 @@
+namespace SelleVik.Oblero.Drawing.Elements
+{
+	public enum ElementType
+	{
+		ArcSegment,
+		Dimension,
+		Rectangle,
+		SymbolReference,
+		TextBlock
+	}
+}

@@ -1,0 +1,6 @@
+namespace SelleVik.Oblero.Drawing.Elements
+{
+	public interface ISymbolReference : IElement
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace SelleVik.Oblero
+{
+	public interface IExtension
+	{
+		void Execute(IContext context);
+	}
+}
