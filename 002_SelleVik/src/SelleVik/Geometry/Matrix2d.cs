@@ -26,6 +26,7 @@ namespace SelleVik.Geometry
 			double[,] array = new double[3, 3];
 			array[0, 0] = 1.0;
 			array[1, 1] = 1.0;
+			array[2, 2] = 1.0;
 			values = array;
 		}
 

@@ -43,7 +43,7 @@ namespace SelleVik.Geometry
 			}
 		}
 
-		public bool IsValid => X != 0.0 && Y != 0.0;
+		public bool IsValid => X != 0.0 || Y != 0.0;
 
 		public double Angle
 		{
@@ -140,8 +140,8 @@ namespace SelleVik.Geometry
 
 		public bool IsParallelTo(Vector2d other, Tolerance tolerance)
 		{
-			double value = Math.Acos(Dot(other));
-			if (tolerance.IsZero(value) || tolerance.IsZero(value - Math.PI))
+			double value = Cross(other);
+			if (tolerance.IsZero(value))
 			{
 				return true;
 			}
