@@ -5,6 +5,7 @@ using SelleVik.Geometry;
 using SelleVik.Oblero.Drawing;
 using SelleVik.Oblero.Drawing.Elements;
 using Xunit;
+using static Tests.GeometryTests;
 
 namespace Tests
 {
@@ -13,12 +14,6 @@ namespace Tests
 		private static IArcSegment[] Arcs(StandInHost host)
 		{
 			return new ApplicationContext(host.Api).Drawing.Elements.OfType<IArcSegment>().ToArray();
-		}
-
-		private static void AssertPoint(double x, double y, Point2d pt)
-		{
-			Assert.Equal(x, pt.X);
-			Assert.Equal(y, pt.Y);
 		}
 
 		[Fact]

@@ -6,7 +6,7 @@ namespace Tests
 {
 	public class GeometryTests
 	{
-		private static void AssertPoint(double x, double y, Point2d pt)
+		internal static void AssertPoint(double x, double y, Point2d pt)
 		{
 			Assert.Equal(x, pt.X, 10);
 			Assert.Equal(y, pt.Y, 10);
