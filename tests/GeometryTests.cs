@@ -73,6 +73,11 @@ namespace Tests
 			Assert.True(extents.Contains(new Extents2d(new Point2d(0, 0), new Point2d(2, 2))));
 			Assert.False(extents.Contains(new Extents2d(new Point2d(0, 0), new Point2d(5, 1))));
 
+			Extents2d rotated = new Extents2d(new Point2d(0, 0), new Point2d(1, 1));
+			rotated.TransformBy(Matrix2d.FromRotation(Math.PI / 4));
+			AssertPoint(-Math.Sqrt(0.5), 0, rotated.LowerLeft);
+			AssertPoint(Math.Sqrt(0.5), Math.Sqrt(2), rotated.UpperRight);
+
 			Extents2d empty = new Extents2d();
 			Assert.False(empty.IsValid);
 			Assert.Throws<GeometryException>(() => empty.Width);
@@ -94,6 +99,8 @@ namespace Tests
 			LineSeg2d segment = new LineSeg2d(new Point2d(0, 0), new Point2d(10, 0));
 			Assert.True(segment.IsOn(new Point2d(4, 0)));
 			Assert.False(segment.IsOn(new Point2d(12, 0)));
+			Assert.False(segment.IsOn(new Point2d(4, 3)));
+			Assert.False(new LineSeg2d(new Point2d(0, 0), new Point2d(0, 10)).IsOn(new Point2d(5, 5)));
 		}
 	}
 }

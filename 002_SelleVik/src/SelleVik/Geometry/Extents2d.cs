@@ -119,8 +119,13 @@ namespace SelleVik.Geometry
 			{
 				throw new GeometryException(StringHelpers.DecodeBase64Text("RQB4AHQAZQBuAHQAcwAgAGEAcgBlACAAbgBvAHQAIAB2AGEAbABpAGQA"));
 			}
-			lowerLeft.TransformBy(matrix);
-			upperRight.TransformBy(matrix);
+			Point2d[] corners = { lowerLeft.Clone(), upperRight.Clone(), new Point2d(lowerLeft.X, upperRight.Y), new Point2d(upperRight.X, lowerLeft.Y) };
+			isEmpty = true;
+			foreach (Point2d pt in corners)
+			{
+				pt.TransformBy(matrix);
+				Add(pt);
+			}
 		}
 	}
 }

@@ -21,10 +21,18 @@ namespace SelleVik.Geometry
 			if (unitDirection.X == 0.0)
 			{
 				alfa = num2 / unitDirection.Y;
+				if (!tolerance.IsZero(num))
+				{
+					return false;
+				}
 			}
 			else if (unitDirection.Y == 0.0)
 			{
 				alfa = num / unitDirection.X;
+				if (!tolerance.IsZero(num2))
+				{
+					return false;
+				}
 			}
 			else
 			{
@@ -69,7 +77,7 @@ namespace SelleVik.Geometry
 			double x = other.basePoint.X + num2 * other.unitDirection.X;
 			double y = other.basePoint.Y + num2 * other.unitDirection.Y;
 			Point2d val = new Point2d(x, y);
-			if (other.IsOn(num2, tolerance) && IsOn(val))
+			if (other.IsOn(num2, tolerance) && IsOn(val, tolerance))
 			{
 				return val;
 			}
