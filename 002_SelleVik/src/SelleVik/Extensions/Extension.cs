@@ -23,7 +23,7 @@ namespace SelleVik.Extensions
 			Type[] exportedTypes = assembly.GetExportedTypes();
 			foreach (Type type in exportedTypes)
 			{
-				if (extensionType.IsAssignableFrom(type))
+				if (extensionType.IsAssignableFrom(type) && !type.IsAbstract)
 				{
 					extension = (IExtension)Activator.CreateInstance(type);
 					break;
