@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using SelleVik;
 using SelleVik.Oblero.Application;
 using SelleVik.Oblero.Drawing;
@@ -15,7 +14,6 @@ namespace ArcSegmentNamespace
 	{
 		public override ElementType Type
 		{
-			[SpecialName]
 			get
 			{
 				return ElementType.ArcSegment;
@@ -24,13 +22,11 @@ namespace ArcSegmentNamespace
 
 		public bool IsCCW
 		{
-			[SpecialName]
 			get
 			{
 				ValidateType();
 				return GetContext().GetNativeApi().SetSnapMode(ScalingState.Current);
 			}
-			[SpecialName]
 			set
 			{
 				ValidateType();

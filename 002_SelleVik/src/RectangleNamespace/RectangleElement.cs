@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using SelleVik.Oblero.Drawing.Elements;
 using Context;
 using ElementBaseNamespace;
@@ -10,7 +9,6 @@ namespace RectangleNamespace
 	{
 		public override ElementType Type
 		{
-			[SpecialName]
 			get
 			{
 				return ElementType.Rectangle;

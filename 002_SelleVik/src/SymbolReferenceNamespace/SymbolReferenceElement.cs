@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using SelleVik.Oblero.Drawing.Elements;
 using SelleVik.Geometry;
 using Context;
@@ -11,7 +10,6 @@ namespace SymbolReferenceNamespace
 	{
 		public override ElementType Type
 		{
-			[SpecialName]
 			get
 			{
 				return ElementType.SymbolReference;

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace SelleVik.Geometry
 {
@@ -163,7 +162,6 @@ namespace SelleVik.Geometry
 			CopyFrom(array);
 		}
 
-		[SpecialName]
 		private double Determinant()
 		{
 			return values[0, 0] * values[1, 1] - values[0, 1] * values[1, 0];

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace SelleVik.Geometry
 {
@@ -14,12 +13,10 @@ namespace SelleVik.Geometry
 
 		public double X
 		{
-			[SpecialName]
 			get
 			{
 				return xCoordinate;
 			}
-			[SpecialName]
 			set
 			{
 				xCoordinate = value;
@@ -28,12 +25,10 @@ namespace SelleVik.Geometry
 
 		public double Y
 		{
-			[SpecialName]
 			get
 			{
 				return yCoordinate;
 			}
-			[SpecialName]
 			set
 			{
 				yCoordinate = value;

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace SelleVik.Geometry
 {
@@ -17,12 +16,10 @@ namespace SelleVik.Geometry
 
 		public double X
 		{
-			[SpecialName]
 			get
 			{
 				return xComponent;
 			}
-			[SpecialName]
 			set
 			{
 				xComponent = value;
@@ -31,12 +28,10 @@ namespace SelleVik.Geometry
 
 		public double Y
 		{
-			[SpecialName]
 			get
 			{
 				return yComponent;
 			}
-			[SpecialName]
 			set
 			{
 				yComponent = value;
