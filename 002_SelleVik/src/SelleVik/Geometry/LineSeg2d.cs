@@ -16,8 +16,7 @@ namespace SelleVik.Geometry
 
 		protected internal override bool IsOn(double alfa, Tolerance tolerance)
 		{
-			double num = endAlfa;
-			return (alfa > 0.0 || tolerance.IsZero(alfa)) && (alfa < num || tolerance.IsZero(alfa - num));
+			return (alfa > 0.0 || tolerance.IsZero(alfa)) && (alfa < endAlfa || tolerance.IsZero(alfa - endAlfa));
 		}
 	}
 }

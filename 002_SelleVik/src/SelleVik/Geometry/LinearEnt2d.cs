@@ -16,29 +16,29 @@ namespace SelleVik.Geometry
 
 		protected bool CalculateAlfa(Point2d pt, Tolerance tolerance, out double alfa)
 		{
-			double num = pt.X - basePoint.X;
-			double num2 = pt.Y - basePoint.Y;
+			double dx = pt.X - basePoint.X;
+			double dy = pt.Y - basePoint.Y;
 			if (unitDirection.X == 0.0)
 			{
-				alfa = num2 / unitDirection.Y;
-				if (!tolerance.IsZero(num))
+				alfa = dy / unitDirection.Y;
+				if (!tolerance.IsZero(dx))
 				{
 					return false;
 				}
 			}
 			else if (unitDirection.Y == 0.0)
 			{
-				alfa = num / unitDirection.X;
-				if (!tolerance.IsZero(num2))
+				alfa = dx / unitDirection.X;
+				if (!tolerance.IsZero(dy))
 				{
 					return false;
 				}
 			}
 			else
 			{
-				alfa = num / unitDirection.X;
-				double num3 = num2 / unitDirection.Y;
-				if (!tolerance.IsZero(alfa - num3))
+				alfa = dx / unitDirection.X;
+				double yAlfa = dy / unitDirection.Y;
+				if (!tolerance.IsZero(alfa - yAlfa))
 				{
 					return false;
 				}
@@ -68,18 +68,18 @@ namespace SelleVik.Geometry
 
 		public Point2d IntersectWith(LinearEnt2d other, Tolerance tolerance)
 		{
-			double num = unitDirection.Cross(other.unitDirection);
-			if (tolerance.IsZero(num))
+			double cross = unitDirection.Cross(other.unitDirection);
+			if (tolerance.IsZero(cross))
 			{
 				return null;
 			}
-			double num2 = (other.basePoint.Y * unitDirection.X - basePoint.Y * unitDirection.X - other.basePoint.X * unitDirection.Y + basePoint.X * unitDirection.Y) / (0.0 - num);
-			double x = other.basePoint.X + num2 * other.unitDirection.X;
-			double y = other.basePoint.Y + num2 * other.unitDirection.Y;
-			Point2d val = new Point2d(x, y);
-			if (other.IsOn(num2, tolerance) && IsOn(val, tolerance))
+			double otherAlfa = (other.basePoint.Y * unitDirection.X - basePoint.Y * unitDirection.X - other.basePoint.X * unitDirection.Y + basePoint.X * unitDirection.Y) / (0.0 - cross);
+			double x = other.basePoint.X + otherAlfa * other.unitDirection.X;
+			double y = other.basePoint.Y + otherAlfa * other.unitDirection.Y;
+			Point2d intersection = new Point2d(x, y);
+			if (other.IsOn(otherAlfa, tolerance) && IsOn(intersection, tolerance))
 			{
-				return val;
+				return intersection;
 			}
 			return null;
 		}

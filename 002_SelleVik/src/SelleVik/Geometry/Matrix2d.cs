@@ -22,11 +22,10 @@ namespace SelleVik.Geometry
 
 		public Matrix2d()
 		{
-			double[,] array = new double[3, 3];
-			array[0, 0] = 1.0;
-			array[1, 1] = 1.0;
-			array[2, 2] = 1.0;
-			values = array;
+			values = new double[3, 3];
+			values[0, 0] = 1.0;
+			values[1, 1] = 1.0;
+			values[2, 2] = 1.0;
 		}
 
 		private void CopyFrom(double[,] source)
@@ -43,12 +42,12 @@ namespace SelleVik.Geometry
 		public static Matrix2d FromRotation(double angle)
 		{
 			Matrix2d matrix2d = new Matrix2d();
-			double num = Math.Sin(angle);
-			double num2 = Math.Cos(angle);
-			matrix2d.values[0, 0] = num2;
-			matrix2d.values[0, 1] = 0.0 - num;
-			matrix2d.values[1, 0] = num;
-			matrix2d.values[1, 1] = num2;
+			double sin = Math.Sin(angle);
+			double cos = Math.Cos(angle);
+			matrix2d.values[0, 0] = cos;
+			matrix2d.values[0, 1] = 0.0 - sin;
+			matrix2d.values[1, 0] = sin;
+			matrix2d.values[1, 1] = cos;
 			return matrix2d;
 		}
 
@@ -116,9 +115,9 @@ namespace SelleVik.Geometry
 
 		public bool IsUniformScaled(Tolerance tolerance)
 		{
-			double num = Math.Sqrt(values[0, 0] * values[0, 0] + values[0, 1] * values[0, 1]);
-			double num2 = Math.Sqrt(values[1, 0] * values[1, 0] + values[1, 1] * values[1, 1]);
-			return tolerance.IsZero(num - num2);
+			double firstRowLength = Math.Sqrt(values[0, 0] * values[0, 0] + values[0, 1] * values[0, 1]);
+			double secondRowLength = Math.Sqrt(values[1, 0] * values[1, 0] + values[1, 1] * values[1, 1]);
+			return tolerance.IsZero(firstRowLength - secondRowLength);
 		}
 
 		public bool IsSingular()
@@ -128,30 +127,29 @@ namespace SelleVik.Geometry
 
 		public bool IsSingular(Tolerance tolerance)
 		{
-			double num = Determinant();
-			return tolerance.IsZero(num);
+			return tolerance.IsZero(Determinant());
 		}
 
 		public void Invert()
 		{
-			double num = Determinant();
-			if (Tolerance.Default.IsZero(num))
+			double determinant = Determinant();
+			if (Tolerance.Default.IsZero(determinant))
 			{
 				throw new GeometryException(StringHelpers.DecodeBase64Text("VQBuAGEAYgBsAGUAIAB0AG8AIABpAG4AdgBlAHIAdAAgAG0AYQB0AHIAaQB4AA=="));
 			}
-			double num2 = 1.0 / num;
+			double reciprocal = 1.0 / determinant;
 			double[,] m = this.values;
-			double[,] array = new double[3, 3]
+			double[,] result = new double[3, 3]
 			{
 				{
-					m[1, 1] * num2,
-					(0.0 - m[0, 1]) * num2,
-					(m[0, 1] * m[1, 2] - m[0, 2] * m[1, 1]) * num2
+					m[1, 1] * reciprocal,
+					(0.0 - m[0, 1]) * reciprocal,
+					(m[0, 1] * m[1, 2] - m[0, 2] * m[1, 1]) * reciprocal
 				},
 				{
-					(0.0 - m[1, 0]) * num2,
-					m[0, 0] * num2,
-					(m[0, 2] * m[1, 0] - m[0, 0] * m[1, 2]) * num2
+					(0.0 - m[1, 0]) * reciprocal,
+					m[0, 0] * reciprocal,
+					(m[0, 2] * m[1, 0] - m[0, 0] * m[1, 2]) * reciprocal
 				},
 				{
 					0.0,
@@ -159,7 +157,7 @@ namespace SelleVik.Geometry
 					1.0
 				}
 			};
-			CopyFrom(array);
+			CopyFrom(result);
 		}
 
 		private double Determinant()

@@ -77,8 +77,7 @@ namespace SelleVik.Geometry
 
 		public double DistanceTo(Point2d other)
 		{
-			Vector2d val = new Vector2d(this, other);
-			return val.Length;
+			return new Vector2d(this, other).Length;
 		}
 
 		public bool IsEqualTo(Point2d other)
@@ -88,8 +87,7 @@ namespace SelleVik.Geometry
 
 		public bool IsEqualTo(Point2d other, Tolerance tolerance)
 		{
-			double num = DistanceTo(other);
-			return tolerance.IsZero(num);
+			return tolerance.IsZero(DistanceTo(other));
 		}
 	}
 }

@@ -110,12 +110,12 @@ namespace SelleVik.Geometry
 
 		public double AngleTo(Vector2d other)
 		{
-			double num = other.Angle - Angle;
-			if (num < 0.0)
+			double angle = other.Angle - Angle;
+			if (angle < 0.0)
 			{
-				num += Math.PI * 2.0;
+				angle += Math.PI * 2.0;
 			}
-			return num;
+			return angle;
 		}
 
 		public bool IsUnitLength()
@@ -135,8 +135,7 @@ namespace SelleVik.Geometry
 
 		public bool IsParallelTo(Vector2d other, Tolerance tolerance)
 		{
-			double value = Cross(other);
-			if (tolerance.IsZero(value))
+			if (tolerance.IsZero(Cross(other)))
 			{
 				return true;
 			}
@@ -150,8 +149,8 @@ namespace SelleVik.Geometry
 
 		public bool IsPerpendicularTo(Vector2d other, Tolerance tolerance)
 		{
-			double value = Math.Acos(Dot(other));
-			if (tolerance.IsZero(value - Math.PI / 2.0) || tolerance.IsZero(value - Math.PI * 3.0 / 2.0))
+			double angle = Math.Acos(Dot(other));
+			if (tolerance.IsZero(angle - Math.PI / 2.0) || tolerance.IsZero(angle - Math.PI * 3.0 / 2.0))
 			{
 				return true;
 			}
@@ -170,10 +169,10 @@ namespace SelleVik.Geometry
 		{
 			double x = X;
 			double y = Y;
-			double value = Math.Sin(angle);
-			double value2 = Math.Cos(angle);
-			X = value2 * x - value * y;
-			Y = value * x + value2 * y;
+			double sin = Math.Sin(angle);
+			double cos = Math.Cos(angle);
+			X = cos * x - sin * y;
+			Y = sin * x + cos * y;
 		}
 
 		public void Invert()
@@ -197,25 +196,25 @@ namespace SelleVik.Geometry
 		{
 			if (Length > 0.0)
 			{
-				Vector2d val = new Vector2d(this);
-				val.Normalize();
-				return val;
+				Vector2d unit = new Vector2d(this);
+				unit.Normalize();
+				return unit;
 			}
 			return this;
 		}
 
 		internal double Dot(Vector2d other)
 		{
-			Vector2d val = Normalized();
-			Vector2d val2 = other.Normalized();
-			return val.X * val2.X + val.Y * val2.Y;
+			Vector2d unit = Normalized();
+			Vector2d otherUnit = other.Normalized();
+			return unit.X * otherUnit.X + unit.Y * otherUnit.Y;
 		}
 
 		internal double Cross(Vector2d other)
 		{
-			Vector2d val = Normalized();
-			Vector2d val2 = other.Normalized();
-			return val.X * val2.Y - val.Y * val2.X;
+			Vector2d unit = Normalized();
+			Vector2d otherUnit = other.Normalized();
+			return unit.X * otherUnit.Y - unit.Y * otherUnit.X;
 		}
 	}
 }
