@@ -25,12 +25,12 @@ namespace ArcSegmentNamespace
 			get
 			{
 				ValidateType();
-				return GetContext().GetNativeApi().SetSnapMode(ScalingState.Current);
+				return GetContext().GetNativeApi().GetOrSetCCW(ScalingState.Current);
 			}
 			set
 			{
 				ValidateType();
-				GetContext().GetNativeApi().SetSnapMode(value ? ScalingState.Enabled : ScalingState.Disabled);
+				GetContext().GetNativeApi().GetOrSetCCW(value ? ScalingState.Enabled : ScalingState.Disabled);
 			}
 		}
 

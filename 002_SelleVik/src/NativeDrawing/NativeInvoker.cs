@@ -50,8 +50,8 @@ namespace NativeDrawing
 			return ((delegate* unmanaged[Cdecl]<int, double, double, int>)table[5])(number, pt.X, pt.Y) != 0;
 		}
 
-		// Reads the current element's flag with Current, sets it with Enabled or Disabled; answers the flag.
-		internal bool SetSnapMode(ScalingState state)
+		// Reads the current arc's counter-clockwise flag with Current, sets it with Enabled or Disabled; answers the flag.
+		internal bool GetOrSetCCW(ScalingState state)
 		{
 			return ((delegate* unmanaged[Cdecl]<int, int>)table[6])((int)state) != 0;
 		}
