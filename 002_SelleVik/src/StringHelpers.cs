@@ -10,7 +10,7 @@ internal sealed class StringHelpers
 	internal static string InvertChars(string value)
 	{
 		string text = "";
-		for (int j = 0; j < value.Length; j = checked(j + 1))
+		for (int j = 0; j < value.Length; j++)
 		{
 			text += (char)(255 - (byte)value[j]);
 		}
@@ -20,7 +20,7 @@ internal sealed class StringHelpers
 	internal static string DecodeBase64Text(string value)
 	{
 		byte[] bytes = Convert.FromBase64String(value);
-		return Encoding.Unicode.GetString(bytes, 0, checked((int)bytes.Length));
+		return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
 	}
 
 	internal static int GetZero()
